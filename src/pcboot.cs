@@ -834,6 +834,8 @@ namespace pc_boot
 				__RunMode_implementation______.__RunMode_implementation______.an();
 				CRT_implementation______.CRT_implementation______.ao();
 			}
+			__Init__();
+			fc();
 		}
 		public static void __Init__()
 		{
