@@ -829,10 +829,10 @@ namespace pc_boot
 				PABCSystem.PABCSystem.IsConsoleApplication = true;
 				PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
 				PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-				PABCSystem_implementation______.PABCSystem_implementation______.ak();
-				PABCExtensions_implementation______.PABCExtensions_implementation______.am();
-				__RunMode_implementation______.__RunMode_implementation______.an();
-				CRT_implementation______.CRT_implementation______.ao();
+				PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__();
+				PABCExtensions_implementation______.PABCExtensions_implementation______.__InitModule__();
+				__RunMode_implementation______.__RunMode_implementation______.__InitModule__();
+				CRT_implementation______.CRT_implementation______.__InitModule__();
 			}
 			__Init__();
 			fc();

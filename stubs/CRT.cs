@@ -82,7 +82,7 @@ namespace CRT_implementation______
 
 	public class CRT_implementation______
 	{
-		public static void ao()
+		public static void __InitModule__()
 		{
 		}
 	}

@@ -49,7 +49,7 @@ namespace PABCSystem_implementation______
 
 	public class PABCSystem_implementation______
 	{
-		public static void ak()
+		public static void __InitModule__()
 		{
 			if (!Console.IsOutputRedirected)
 				Console.OutputEncoding = new UTF8Encoding(false);
@@ -63,7 +63,7 @@ namespace PABCExtensions_implementation______
 
 	public class PABCExtensions_implementation______
 	{
-		public static void am()
+		public static void __InitModule__()
 		{
 		}
 	}
@@ -75,7 +75,7 @@ namespace __RunMode_implementation______
 
 	public class __RunMode_implementation______
 	{
-		public static void an()
+		public static void __InitModule__()
 		{
 		}
 	}
