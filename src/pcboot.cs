@@ -654,7 +654,7 @@ namespace pc_boot
 			while (ii != k);
 			windows();
 		}
-		public static void fc()
+		public static void power_on_screen()
 		{
 			bool ii = true;
 			CRT.CRT.TextBackground(CRT.CRT.Black);
@@ -835,7 +835,7 @@ namespace pc_boot
 				CRT_implementation______.CRT_implementation______.__InitModule__();
 			}
 			__Init__();
-			fc();
+			power_on_screen();
 		}
 		public static void __Init__()
 		{
