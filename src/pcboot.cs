@@ -32,19 +32,14 @@ namespace pc_boot
 		public static object[] bc = null;
 		public static object[] bd = null;
 		public static object[] be = null;
-		public static object[] bf = null;
 		public static object[] bg = null;
 		public static object[] bh = null;
-		public static object[] bi = null;
 		public static object[] bj = null;
 		public static object[] bk = null;
-		public static object[] bl = null;
 		public static object[] bm = null;
 		public static object[] bn = null;
-		public static object[] bo = null;
 		public static object[] bp = null;
 		public static object[] bq = null;
-		public static object[] bs = null;
 		public static object[] bt = null;
 		public static object[] bu = null;
 		public static object[] bv = null;
@@ -60,7 +55,6 @@ namespace pc_boot
 		public static object[] ch = null;
 		public static object[] ci = null;
 		public static object[] cj = null;
-		public static object[] ck = null;
 		public static object[] cl = null;
 		public static object[] cm = null;
 		public static object[] cn = null;
@@ -78,7 +72,6 @@ namespace pc_boot
 		public static object[] cz = null;
 		public static object[] da = null;
 		public static object[] db = null;
-		public static object[] dc = null;
 		public static object[] dd = null;
 		public static object[] de = null;
 		public static object[] df = null;
@@ -137,27 +130,13 @@ namespace pc_boot
 			int k = j / 128;
 			int ik = 0;
 			int x_a = PABCSystem.PABCSystem.Random(120) * 16;
-			object[] first = null;
-			Array.Resize(ref first, 5);
-			first[0] = "  Memory Test : ";
-			first[1] = ik;
-			first[2] = "K OK+  ";
-			first[3] = x_a;
-			first[4] = "K shared memory";
-			PABCSystem.PABCSystem.Write(first);
+			PABCSystem.PABCSystem.Write("  Memory Test : ", ik, "K OK+  ", x_a, "K shared memory");
 			CRT.CRT.Delay(600);
 			int l = 128;
-			object[] step = null;
 			for (int ii = 0; ii <= l; ++ii)
 			{
 				CRT.CRT.ClearLine();
-				Array.Resize(ref step, 5);
-				step[0] = "  Memory Test : ";
-				step[1] = ik;
-				step[2] = "K OK+  ";
-				step[3] = x_a;
-				step[4] = "K shared memory";
-				PABCSystem.PABCSystem.Write(step);
+				PABCSystem.PABCSystem.Write("  Memory Test : ", ik, "K OK+  ", x_a, "K shared memory");
 				ik += k;
 				CRT.CRT.Delay(6);
 			}
@@ -244,17 +223,12 @@ namespace pc_boot
 			System.Console.Beep(240, 70);
 			System.Console.Beep(920, 4220);
 			int k = 16;
-			object[] ic = null;
 			do
 			{
 				CRT.CRT.GotoXY(1, 39);
 				--k;
 				CRT.CRT.ClearLine();
-				Array.Resize(ref ic, 3);
-				ic[0] = "  Press F1 to EXIT from this programm, Press Double F to RESPECT (Automatic EXIT after ";
-				ic[1] = k;
-				ic[2] = " seconds)";
-				PABCSystem.PABCSystem.writeln(ic);
+				PABCSystem.PABCSystem.writeln("  Press F1 to EXIT from this programm, Press Double F to RESPECT (Automatic EXIT after ", k, " seconds)");
 				if (CRT.CRT.KeyPressed() == t)
 				{
 					l = PABCSystem.PABCSystem.ClipShortString(Convert.ToString(CRT.CRT.ReadKey()), 2);
@@ -679,43 +653,22 @@ namespace pc_boot
 			p_d = PABCSystem.PABCSystem.Random(29);
 			if (p_d > 9)
 			{
-				Array.Resize(ref bf, 3);
-				bf[0] = "  ";
-				bf[1] = p_d;
-				bf[2] = '/';
-				PABCSystem.PABCSystem.Write(bf);
+				PABCSystem.PABCSystem.Write("  ", p_d, '/');
 			}
 			else
 			{
-				Array.Resize(ref bi, 3);
-				bi[0] = "  0";
-				bi[1] = p_d;
-				bi[2] = '/';
-				PABCSystem.PABCSystem.Write(bi);
+				PABCSystem.PABCSystem.Write("  0", p_d, '/');
 			}
 			if (p_m > 9)
 			{
-				Array.Resize(ref bl, 3);
-				bl[0] = p_m;
-				bl[1] = '/';
-				bl[2] = p_y;
-				PABCSystem.PABCSystem.Write(bl);
+				PABCSystem.PABCSystem.Write(p_m, '/', p_y);
 			}
 			else
 			{
-				Array.Resize(ref bo, 4);
-				bo[0] = '0';
-				bo[1] = p_m;
-				bo[2] = '/';
-				bo[3] = p_y;
-				PABCSystem.PABCSystem.Write(bo);
+				PABCSystem.PABCSystem.Write('0', p_m, '/', p_y);
 			}
 			n_b = 1000 + PABCSystem.PABCSystem.Random(9000);
-			Array.Resize(ref bs, 3);
-			bs[0] = '-';
-			bs[1] = n_b;
-			bs[2] = "-686A-6A4LMTA9C-4A";
-			PABCSystem.PABCSystem.Write(bs);
+			PABCSystem.PABCSystem.Write('-', n_b, "-686A-6A4LMTA9C-4A");
 			CRT.CRT.GotoXY(1, 1);
 			PABCSystem.PABCSystem.writeln();
 			CRT.CRT.TextColor(CRT.CRT.LightBlue);
@@ -728,11 +681,7 @@ namespace pc_boot
 			PABCSystem.PABCSystem.Write("   ■█▀▌");
 			CRT.CRT.TextColor(CRT.CRT.LightGray);
 			PABCSystem.PABCSystem.Randomize();
-			Array.Resize(ref ck, 3);
-			ck[0] = " Copyright (C) 1984-";
-			ck[1] = y;
-			ck[2] = ", Award Software, Inc.";
-			PABCSystem.PABCSystem.Write(ck);
+			PABCSystem.PABCSystem.Write(" Copyright (C) 1984-", y, ", Award Software, Inc.");
 			CRT.CRT.TextColor(CRT.CRT.Yellow);
 			PABCSystem.PABCSystem.writeln("                                        _┌-┘             └-┐_");
 			PABCSystem.PABCSystem.writeln("                                                                                           ┌┘┌-┐┌┐[]┌~~[]\\/ __/\\__└┐");
@@ -758,12 +707,7 @@ namespace pc_boot
 				cpu_name = "Pentium(TM) 2 ";
 			if (y == 6)
 				cpu_name = "Pentium(TM) 3 ";
-			Array.Resize(ref dc, 4);
-			dc[0] = "  Intel(R) ";
-			dc[1] = cpu_name;
-			dc[2] = cpu_mhz;
-			dc[3] = " MHz Processor";
-			PABCSystem.PABCSystem.Write(dc);
+			PABCSystem.PABCSystem.Write("  Intel(R) ", cpu_name, cpu_mhz, " MHz Processor");
 			CRT.CRT.TextColor(CRT.CRT.LightGreen);
 			if (y < 4)
 				PABCSystem.PABCSystem.Write("  ");
