@@ -321,8 +321,7 @@ namespace pc_boot
 			PABCSystem.PABCSystem.writeln();
 			PABCSystem.PABCSystem.writeln("                                              └----------------------┘");
 			k = PABCSystem.PABCSystem.Random(500) + 150;
-			int i = k;
-			for (ii = 0; ii <= i; ++ii)
+			for (ii = 0; ii <= k; ++ii)
 			{
 				CRT.CRT.GotoXY(1, 30);
 				CRT.CRT.ClearLine();
